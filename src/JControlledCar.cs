@@ -122,7 +122,7 @@ public class JControlledCar : JCar {
 
 
 
-        isstarted = false;
+        started = false;
         camview = 1;
         pausesymbol = GameObject.Find("pause").guiTexture;
         guiControl.buttoncalculations(pausesymbol.gameObject.guiTexture.pixelInset.width, pausesymbol.gameObject.guiTexture.pixelInset.height, 1280, 480);
