@@ -80,6 +80,12 @@ public static class Scenes {
 		}
 		if (level == 10)
 			Obj("Park3Arrows");
+		if (level == 2) {
+			foreach (string n in new[] { "", "1", "2" }) {
+				Obj("fallingston" + n);
+				Obj("stonehitter" + n);
+			}
+		}
 
 		// The pedal panel comes before the truck, so the truck reads the pedals of the same frame.
 		GameObject controls = Obj("Controls");

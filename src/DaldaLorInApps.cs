@@ -16,6 +16,7 @@ public class DaldaLorInApps : MonoBehaviour {
     }
     
     void Start () {
+        GoogleIABManager.purchaseSucceededEvent += purchaseSucessEvent;
     }
     
     public void purchaseSucessEvent(GooglePurchase purchase) {

@@ -231,7 +231,7 @@ public class gameWin : MonoBehaviour {
 		goodsscore=selectlevel.goodscount*100;
 		// These are the same time bands and points as the level-complete screen, without a medal
 		// name.
-		if(_totalSecs > 30 && _totalSecs < 120)
+		if(_totalSecs >= 30 && _totalSecs <= 120)
 		{
 			draw2Stars = true;
 			levelscore = 200; 
@@ -285,7 +285,7 @@ public class gameWin : MonoBehaviour {
 		// Buttons are checked in turn, so a tap inside overlapping buttons triggers each of them.
 		if(((GUIElement)home).GetScreenRect().Contains(position)){
 
-			Application.LoadLevel("menu");
+			Application.LoadLevel("Menu_FTP");
 			
 			
 		}

@@ -187,6 +187,12 @@ public class JControlledCar : JCar {
 
         if (currentlevel == 2)
         {
+            fallingston = GameObject.Find("fallingston");
+            fallingston1 = GameObject.Find("fallingston1");
+            fallingston2 = GameObject.Find("fallingston2");
+            fallingston.gameObject.SetActive(false);
+            fallingston1.gameObject.SetActive(false);
+            fallingston2.gameObject.SetActive(false);
         }
         pausesymbol.gameObject.SetActive(false);
         PlayAreaObj = GameObject.Find("PlayArea_GUI").gameObject;

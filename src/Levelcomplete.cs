@@ -138,9 +138,9 @@ public class Levelcomplete : MonoBehaviour {
 		// Each remaining goods item is worth 100 points.
 		goodsscore=selectlevel.goodscount*100;
 
-		// Under 30 s gives Gold and 500+500. From 30 to 120 s gives Silver and 200+200. Over 120 s
-		// gives Bronze and 100+100.
-		if(_totalSecs > 30 && _totalSecs < 120)
+		// Under 30 s gives Gold and 500+500. From 30 to 120 s, both included, gives Silver and
+		// 200+200. Over 120 s gives Bronze and 100+100.
+		if(_totalSecs >= 30 && _totalSecs <= 120)
 		{
 			draw2Stars = true;
 			levelscore = 200; 

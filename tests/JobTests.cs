@@ -87,6 +87,17 @@ public class JobTests : PlayTest {
 	}
 
 	[Fact]
+	public void FallingStones() {
+		Run("level 2", StartButton);
+		foreach (string n in new[] { "", "1", "2" }) {
+			Assert.False(Shown("fallingston" + n));
+			Run("trigger stonehitter" + n);
+			Assert.True(Shown("fallingston" + n));
+			Assert.False(Shown("stonehitter" + n));
+		}
+	}
+
+	[Fact]
 	public void Destination() {
 		Finish(6);
 		Assert.Equal("levelcomplete", Application.loadedLevelName);
@@ -129,6 +140,8 @@ public class JobTests : PlayTest {
 		Assert.Single(Engine.Output, "OpenURL market://details?id=com.timuzsolutions.bombtransport3d");
 		Run(WinRetry);
 		Assert.Equal("LEVEL10", Application.loadedLevelName);
+		Run(StartButton, "collide Destination", "wait 2", CompleteNext, "wait 2", WinHome);
+		Assert.Equal("Menu_FTP", Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -138,5 +151,28 @@ public class JobTests : PlayTest {
 		Assert.Equal("Sound_Off", GameObject.Find("Sound_RS").guiTexture.texture.name);
 		Run(SoundButton);
 		Assert.Equal(1, AudioListener.volume);
+	}
+
+	[Fact]
+	public void Purchases() {
+		string[] skus = Object.FindObjectOfType<DaldaLorInApps>().allSkus;
+		Buy(skus[0]);
+		Assert.Contains("Ads: would remove the ads", Engine.Output);
+		Assert.Empty(Engine.Prefs);
+		Buy(skus[1]);
+		Assert.Equal(new[] { "Truck2UnLocked", "Truck3UnLocked", "Truck4UnLocked", "Truck5UnLocked" }, Engine.Prefs.Keys);
+		Assert.All(Engine.Prefs.Values, value => Assert.Equal("true", value));
+		Engine.Prefs.Clear();
+		Buy(skus[2]);
+		Assert.Equal(new[] { "LevelsUnlocked" }, Engine.Prefs.Keys);
+		Assert.Equal(10, Pref(gameEnum.LevelsUnlocked));
+		Engine.Prefs.Clear();
+		Buy(skus[3]);
+		Assert.Equal(5, Engine.Prefs.Count);
+		Assert.Equal(10, Pref(gameEnum.LevelsUnlocked));
+	}
+
+	static void Buy(string sku) {
+		GoogleIABManager.ReportPurchase(new GooglePurchase { productId = sku });
 	}
 }

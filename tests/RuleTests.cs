@@ -26,7 +26,9 @@ public class RuleTests : PlayTest {
 
 	[Theory]
 	[InlineData(10, "Gold", 500, "3star")]
+	[InlineData(30, "Silver", 200, "2star")]
 	[InlineData(50, "Silver", 200, "2star")]
+	[InlineData(120, "Silver", 200, "2star")]
 	[InlineData(125, "Bronze", 100, "1star")]
 	public void BothResultScreensRateTheRunAndAddItsScore(int seconds, string medal, int points, string banner) {
 		Run("level 10", StartButton, "wait " + seconds, "collide Destination");
