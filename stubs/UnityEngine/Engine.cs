@@ -85,14 +85,15 @@ namespace UnityEngine {
 			foreach (MonoBehaviour b in Behaviours())
 				if (b.gameObject.activeInHierarchy && started.Add(b))
 					b.Call("Start");
-			foreach (MonoBehaviour b in Behaviours())
-				if (Input.click && b.gameObject.activeInHierarchy && b.guiTexture != null && b.guiTexture.GetScreenRect().Contains(Input.mousePosition))
-					b.Call("OnMouseDown");
+			if (Input.click)
+				foreach (MonoBehaviour b in Behaviours())
+					if (b.gameObject.activeInHierarchy && b.guiTexture != null && b.guiTexture.GetScreenRect().Contains(Input.mousePosition))
+						b.Call("OnMouseDown");
 			foreach (MonoBehaviour b in Behaviours())
 				if (b.gameObject.activeInHierarchy && started.Contains(b))
 					b.Call("Update");
 			foreach (Routine r in routines.ToArray())
-				if (r.due <= Time.time && routines.Contains(r))
+				if (r.due <= Time.time)
 					Step(r);
 			Drawn.Clear();
 			foreach (MonoBehaviour b in Behaviours())
