@@ -295,6 +295,7 @@ public class gameWin : MonoBehaviour {
 		if(((GUIElement)retry).GetScreenRect().Contains(position)){
 			
 			
+			selectlevel.goodscount=selectlevel.maxgoods[JControlledCar.currentlevel-1];
 			Loading.levelName = "Level"+JControlledCar.currentlevel;
 			
 			Application.LoadLevel("Loading");

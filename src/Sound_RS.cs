@@ -11,8 +11,8 @@ public class Sound_RS : MonoBehaviour {
 	public static bool Sound;
 	void Start () {
 	
-		guiTexture.texture = Sound_On_Texture;
-		Sound = true;
+		Sound = AudioListener.volume != 0;
+		guiTexture.texture = Sound ? Sound_On_Texture : Sound_Off_Texture;
 	
 	}
 

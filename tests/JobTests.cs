@@ -130,7 +130,7 @@ public class JobTests : PlayTest {
 
 	[Fact]
 	public void GameWonScreen() {
-		Finish(10);
+		Run("level 10", StartButton, "goods 1", "collide Destination");
 		Run("wait 2", CompleteNext, "wait 2");
 		Assert.Equal("GameWin", Application.loadedLevelName);
 		Assert.Equal(11, Pref(gameEnum.LevelsUnlocked));
@@ -140,6 +140,7 @@ public class JobTests : PlayTest {
 		Assert.Single(Engine.Output, "OpenURL market://details?id=com.timuzsolutions.bombtransport3d");
 		Run(WinRetry);
 		Assert.Equal("LEVEL10", Application.loadedLevelName);
+		Assert.Equal(selectlevel.maxgoods[9], selectlevel.goodscount);
 		Run(StartButton, "collide Destination", "wait 2", CompleteNext, "wait 2", WinHome);
 		Assert.Equal("Menu_FTP", Application.loadedLevelName);
 	}
