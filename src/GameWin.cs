@@ -210,7 +210,7 @@ public class gameWin : MonoBehaviour {
 		
 		if(Input.GetMouseButtonDown(0))
 		{
-			MovementControl((Vector2)Input.mousePosition);
+			MovementControl(Input.mousePosition);
 		}
 		float changetime = 2;
 		
@@ -283,7 +283,7 @@ public class gameWin : MonoBehaviour {
 	private void MovementControl(Vector2 position)
 	{
 		// Buttons are checked in turn, so a tap inside overlapping buttons triggers each of them.
-		if(((GUIElement)home).GetScreenRect().Contains(position)){
+		if(home.GetScreenRect().Contains(position)){
 
 			Application.LoadLevel("Menu_FTP");
 			
@@ -292,7 +292,7 @@ public class gameWin : MonoBehaviour {
 		
 		
 		
-		if(((GUIElement)retry).GetScreenRect().Contains(position)){
+		if(retry.GetScreenRect().Contains(position)){
 			
 			
 			selectlevel.goodscount=selectlevel.maxgoods[JControlledCar.currentlevel-1];
@@ -306,11 +306,11 @@ public class gameWin : MonoBehaviour {
 		
 		
 		
-		if(((GUIElement)mgames).GetScreenRect().Contains(position)){
+		if(mgames.GetScreenRect().Contains(position)){
 			
 		}
 		
-		if(((GUIElement)rateUs).GetScreenRect().Contains(position)){
+		if(rateUs.GetScreenRect().Contains(position)){
 			// The store page opens at most once per visit to this screen, and later taps are
 			// ignored.
 			if(!rateUsclicked)
@@ -323,18 +323,18 @@ public class gameWin : MonoBehaviour {
 		
 		
 		
-		if(((GUIElement)google).GetScreenRect().Contains(position)){
+		if(google.GetScreenRect().Contains(position)){
 			
 		}
 		
-		if(((GUIElement)lboard).GetScreenRect().Contains(position)){
+		if(lboard.GetScreenRect().Contains(position)){
 			
 		}
-		if(((GUIElement)achiev).GetScreenRect().Contains(position)){
+		if(achiev.GetScreenRect().Contains(position)){
 			
 		}
 		
-		if(((GUIElement)fb).GetScreenRect().Contains(position)){
+		if(fb.GetScreenRect().Contains(position)){
 			print ("share");
 			
 		}

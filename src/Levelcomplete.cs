@@ -116,7 +116,7 @@ public class Levelcomplete : MonoBehaviour {
 	void Update () {
 		if(Input.GetMouseButtonDown(0))
 		{
-			MovementControl((Vector2)Input.mousePosition);
+			MovementControl(Input.mousePosition);
 		}
 		float changetime = 2;
 		
@@ -211,7 +211,7 @@ public class Levelcomplete : MonoBehaviour {
 
 		// Each tap is tested against every button in turn, so a point inside overlapping buttons
 		// triggers all of them.
-		if(((GUIElement)GUI_LevelCmpltd.myScript.Btn_Home).GetScreenRect().Contains(position)){
+		if(GUI_LevelCmpltd.myScript.Btn_Home.GetScreenRect().Contains(position)){
 
 
 			Sound_Btn.audio.Play();
@@ -220,7 +220,7 @@ public class Levelcomplete : MonoBehaviour {
 
 		}
 
-		if(((GUIElement)GUI_LevelCmpltd.myScript.Btn_Replay).GetScreenRect().Contains(position)){
+		if(GUI_LevelCmpltd.myScript.Btn_Replay.GetScreenRect().Contains(position)){
 
 
 			Sound_Btn.audio.Play();
@@ -232,7 +232,7 @@ public class Levelcomplete : MonoBehaviour {
 			Application.LoadLevel("Loading");
 
 		}
-		if(((GUIElement)GUI_LevelCmpltd.myScript.Btn_Next).GetScreenRect().Contains(position)){
+		if(GUI_LevelCmpltd.myScript.Btn_Next.GetScreenRect().Contains(position)){
 
 			Sound_Btn.audio.Play();
 		
@@ -253,27 +253,27 @@ public class Levelcomplete : MonoBehaviour {
 				Application.LoadLevel("GameWin");
 			}
 		}
-		if(((GUIElement)GUI_LevelCmpltd.myScript.Btn_Mg).GetScreenRect().Contains(position)){
+		if(GUI_LevelCmpltd.myScript.Btn_Mg.GetScreenRect().Contains(position)){
 
 
 			Sound_Btn.audio.Play();
 			print("mg");
 			Application.OpenURL("market://search?q=pub:The Game Company");
 		}
-		if(((GUIElement)GUI_LevelCmpltd.myScript.Btn_Lb).GetScreenRect().Contains(position)){
+		if(GUI_LevelCmpltd.myScript.Btn_Lb.GetScreenRect().Contains(position)){
 
 			Sound_Btn.audio.Play();
 
 
 		}
-		if(((GUIElement)GUI_LevelCmpltd.myScript.Btn_Achv).GetScreenRect().Contains(position)){
+		if(GUI_LevelCmpltd.myScript.Btn_Achv.GetScreenRect().Contains(position)){
 
 
 			Sound_Btn.audio.Play();
 
 		}
 		
-		if(((GUIElement)GUI_LevelCmpltd.myScript.Btn_Fb).GetScreenRect().Contains(position)){
+		if(GUI_LevelCmpltd.myScript.Btn_Fb.GetScreenRect().Contains(position)){
 			
 			DaldaLorAdsManager.Instance.Share();
 
