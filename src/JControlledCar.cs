@@ -135,8 +135,7 @@ public class JControlledCar : JCar {
         // The scene name must be five characters followed by an integer, the same "LEVEL" + n form
         // that replay builds. For example "LEVEL7" gives 7. A non-numeric tail makes int.Parse
         // throw.
-        string levl = levelname.Substring(5);
-        currentlevel = int.Parse(levl);
+        currentlevel = int.Parse(levelname.Substring(5));
         if (currentlevel == 1)
         {
 
@@ -302,8 +301,7 @@ public class JControlledCar : JCar {
         {
             rigidbody.drag = 5f;
             // reduce acceleration brake until stop
-            float ss = acc / 1f;
-            acc -= ss;
+            acc -= acc / 1f;
         }
         // Clamp to ±100, divide by 150 and invert. For example, a wheel angle of 75 gives -0.5,
         // and the limit is ±0.667.
