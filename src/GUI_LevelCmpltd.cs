@@ -40,12 +40,12 @@ public class GUI_LevelCmpltd : MonoBehaviour {
 		Star3Tweeen();
 	}
 	
-	void GuiTextureSizer(GUITexture GUITextureName){
+	void GuiTextureSizer(GUITexture TargetTexture){
 		// Sizes each texture in proportion to the 1280x800 reference, so it keeps the same share
 		// of the screen on any display. For example, a 256 px wide texture on a 1920 px wide
 		// screen gets 1920 * 256 / 1280 = 384 px. The division is done in float because the
 		// reference fields are floats. A texture with no image assigned throws here.
-		GUITextureName.pixelInset = new Rect(0,0,Screen.width * (GUITextureName.texture.width/GUIPageWidth),Screen.height * (GUITextureName.texture.height/GUIPageHeight));
+		TargetTexture.pixelInset = new Rect(0,0,Screen.width * (TargetTexture.texture.width/GUIPageWidth),Screen.height * (TargetTexture.texture.height/GUIPageHeight));
 	}
 	
 	// Update is called once per frame

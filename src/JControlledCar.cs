@@ -496,32 +496,32 @@ public class JControlledCar : JCar {
         Time.timeScale = 0;
     }
 
-    void OnTriggerEnter(Collider cold)
+    void OnTriggerEnter(Collider other)
     {
-        if (cold.gameObject.name == "ObstacleTrig") // when cross point
+        if (other.gameObject.name == "ObstacleTrig") // when cross point
         {
             LevelFail();
         }
 
-        if (cold.gameObject.name == "stonehitter")
+        if (other.gameObject.name == "stonehitter")
         {
             // The trigger is destroyed so each stone is released only once.
-            Destroy(cold.gameObject);
+            Destroy(other.gameObject);
             fallingston.gameObject.SetActive(true);
             print("now truuuuu");
 
         }
 
-        if (cold.gameObject.name == "stonehitter1")
+        if (other.gameObject.name == "stonehitter1")
         {
-            Destroy(cold.gameObject);
+            Destroy(other.gameObject);
             fallingston1.gameObject.SetActive(true);
             print("now truuuuu");
 
         }
-        if (cold.gameObject.name == "stonehitter2")
+        if (other.gameObject.name == "stonehitter2")
         {
-            Destroy(cold.gameObject);
+            Destroy(other.gameObject);
             fallingston2.gameObject.SetActive(true);
             print("now truuuuu");
 
@@ -529,19 +529,19 @@ public class JControlledCar : JCar {
 
         //level7
        
-        if (cold.gameObject.name == "Cube1")
+        if (other.gameObject.name == "Cube1")
         {
 
             cube1Hit = true;
             print("tempCount" + tempCount);
         }
-        if (cold.gameObject.name == "Cube2")
+        if (other.gameObject.name == "Cube2")
         {
 
             cube2Hit = true;
             print("tempCount" + tempCount);
         }
-        if (cold.gameObject.name == "Cube3")
+        if (other.gameObject.name == "Cube3")
         {
 
             cube3Hit = true;
@@ -615,8 +615,8 @@ public class JControlledCar : JCar {
     }
     void OnGUI()
     {
-        GUIStyle bb = new GUIStyle();
-        bb.padding = new RectOffset(0, 0, 0, 0);
+        GUIStyle buttonStyle = new GUIStyle();
+        buttonStyle.padding = new RectOffset(0, 0, 0, 0);
 
 
         // The camera button appears only after start and while the game is not paused.
@@ -624,7 +624,7 @@ public class JControlledCar : JCar {
         {
             if (GUI.Button(
    new Rect(Screen.width / 90, (Screen.height / 7), (Screen.width / 13), (Screen.height / 5)),
-   camsymbol, bb))
+   camsymbol, buttonStyle))
             {
                 print(ispaused + "========pauseeee");
                 if (ispaused == false)
@@ -652,7 +652,7 @@ public class JControlledCar : JCar {
 
             if (GUI.Button(
            new Rect(Screen.width / 2.65f, (Screen.height / 1.5f), (Screen.width / 4), (Screen.height / 2)),
-           startBtnTex, bb))
+           startBtnTex, buttonStyle))
             {
                 BGSound.gameObject.audio.Play();
                 TruckIdle_Sound.gameObject.audio.Stop();
@@ -768,13 +768,13 @@ public class JControlledCar : JCar {
 
 
 
-    public void GuiTextureSizer(GUITexture GUITextureName)
+    public void GuiTextureSizer(GUITexture TargetTexture)
     {
         // Scales the texture against a 1280x800 design page, with each axis scaled separately. For
         // example, a 640-px-wide texture on a 1920-px screen gets 1920 * 0.5 = 960 px.
-        GUITextureName.pixelInset = new Rect(0f, 0f,
-                                                           Screen.width * (GUITextureName.texture.width / GUIPageWidth),
-                                                           Screen.height * (GUITextureName.texture.height / GUIPageHeight)
+        TargetTexture.pixelInset = new Rect(0f, 0f,
+                                                           Screen.width * (TargetTexture.texture.width / GUIPageWidth),
+                                                           Screen.height * (TargetTexture.texture.height / GUIPageHeight)
                                                            );
     }
 

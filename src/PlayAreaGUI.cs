@@ -25,10 +25,10 @@ public class PlayAreaGUI : MonoBehaviour {
 	
 	}
 
-	public void GuiTextureSizer(GUITexture GUITextureName)
+	public void GuiTextureSizer(GUITexture TargetTexture)
 	{
 		// Scaled against 1280x800: a 640-wide texture on a 1920-wide screen gets width 960.
-		GUITextureName.pixelInset = new Rect(0 , 0 , Screen.width * (GUITextureName.texture.width / GUIPageWidth), Screen.height * (GUITextureName.texture.height / GUIPageHeight));
+		TargetTexture.pixelInset = new Rect(0 , 0 , Screen.width * (TargetTexture.texture.width / GUIPageWidth), Screen.height * (TargetTexture.texture.height / GUIPageHeight));
 	}
 
 	void Update () {
